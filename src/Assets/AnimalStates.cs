@@ -1,0 +1,7 @@
+using UnityEngine;
+
+enum AnimalStates {
+	IDLE,
+	RUNNING,
+	RAN
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class GoToMainMenuButton : MonoBehaviour {
+
+	public void clickOnLoadMainMenuButton() {
+		SelectLevelScreen.loadLevelSelectScreen();
+	}
+
+}

@@ -1,0 +1,9 @@
+    using UnityEngine;
+    using UnityEngine.UI;
+
+    public class ShortRunChallengeConfirmTitle : MonoBehaviour
+    {
+        void Start() {
+            GetComponent<Text>().text = LevelLauncher.levelMap.MapName;
+        }
+    }

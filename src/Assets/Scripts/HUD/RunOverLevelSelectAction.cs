@@ -1,0 +1,7 @@
+using UnityEngine;
+
+namespace Menu.RunOver {
+	public class LevelSelect : MonoBehaviour {
+
+	}
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+namespace Menu.RunOver {
+	public class RunAgain : MonoBehaviour {
+	}
+}

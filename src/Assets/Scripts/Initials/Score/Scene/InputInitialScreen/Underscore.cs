@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace InputInitials {
+	public class Underscore : MonoTextUi {
+		public int location;
+		void Start() {
+		}
+	}
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class KayakNameTextField : MonoBehaviour {
+
+	public void setText(string message)
+	{
+		Text t = GetComponent<Text> ();
+		t.text = message;
+	}
+
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class NumberOfRupeesUiElement : MonoBehaviour {
+
+	void Start () {
+		int numberOfRupees = Stats.getInstance().RupeesInWallet;
+
+		GetComponent<Text>().text = numberOfRupees.ToString();
+	}
+
+}

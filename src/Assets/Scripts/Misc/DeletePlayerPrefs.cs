@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class DeletePlayerPrefs : MonoBehaviour {
+
+	void Start () {
+		PlayerPrefs.DeleteAll();
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class RunOverNextLevelButton : MonoBehaviour {
+
+	void Start () {
+		RunOverMenu runOver = GetComponentInParent<RunOverMenu>();
+	}
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+namespace Menus.NewIntroMenu {
+	public class CreditsButton : MonoBehaviour {
+		void Start () {
+			if (!CreditsManager.CreditsAvailable) {
+				GameObject.Destroy(this.gameObject);
+			}
+		}
+	}
+}

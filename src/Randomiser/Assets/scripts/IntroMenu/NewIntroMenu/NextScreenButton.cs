@@ -1,0 +1,8 @@
+using UnityEngine;
+namespace Menus.IntroMenu {
+	public class NextScreenButton : MonoBehaviour {
+		public void clickNext() {
+			ScreenLoader.getInstance().loadMainMenu();
+		}
+	}
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace Menu.RunOver {
+	public class PlayerLevelReward : MonoBehaviour {
+		void Start () {
+		}
+	}
+}
