@@ -40,6 +40,17 @@
             RunComplete = false;
         }
 
+        void Update() {
+            FreemodeRunManager freemode = GetComponent<FreemodeRunManager>();
+            if (freemode == null || !freemode.LevelChangeBlockHit) {
+                return;
+            }
+            freemode.LevelChangeBlockHit = false;
+            Level.getInstance().grade = nextLevel();
+            Level.getInstance().levelConfiguration = getLevelConfigurationFor(Level.getInstance().grade, 1);
+            changeWorldColour();
+        }
+
         private Grade nextLevel() {
             switch(Level.getInstance().grade) {
                 case Grade.ONE:

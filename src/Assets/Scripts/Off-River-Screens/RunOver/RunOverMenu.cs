@@ -13,6 +13,11 @@ public class RunOverMenu : MonoBehaviour
 
 	void Start() {
 		Destroy(FindObjectOfType<TagInGameUiOverlay>().gameObject);
+		if (Level.getInstance ().RunMode == RunMode.FREEMODE) {
+			RunOverAchievedChallenges.instantiate ();
+		} else {
+			RunOverAchievedStats.instantiate ();
+		}
 	}
 
 

@@ -12,11 +12,11 @@ public class TagRunOverAchievedStatsStar : MonoBehaviour
 						Destroy (gameObject);
 						return;
 				}
-				if (scoreRating == ScoreRating.BRONZE && number <= 1) {
+				if (scoreRating == ScoreRating.BRONZE && number > 1) {
 					Destroy (gameObject);
 					return;
 				}
-				if (scoreRating == ScoreRating.SILVER && number <= 2) {
+				if (scoreRating == ScoreRating.SILVER && number > 2) {
 					Destroy (gameObject);
 					return;
 				}

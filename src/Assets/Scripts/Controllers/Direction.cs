@@ -1,0 +1,6 @@
+public enum Direction {
+	UP,
+	DOWN,
+	TURN_LEFT,
+	TURN_RIGHT
+}

@@ -1,0 +1,4 @@
+public enum InGameMessagePosition {
+	LOW,
+	MID
+}

@@ -1,0 +1,8 @@
+public enum KayakType {
+	RIVER_RUNNER,
+	PLAYBOAT,
+	CREEK_BOAT,
+	SLALOM,
+	WILDWATER_RACER,
+	SQUIRT_BOAT
+}

@@ -1,0 +1,8 @@
+public enum Grade {
+	ONE,
+	TWO,
+	THREE,
+	FOUR,
+	FIVE,
+	SIX
+}

@@ -1,0 +1,7 @@
+public enum RunMode {
+	RACE_SMALL,
+	FREEMODE,
+	FREE_RIDE = FREEMODE,
+	SCRIPTED,
+	CHALLENGE_MODE
+}

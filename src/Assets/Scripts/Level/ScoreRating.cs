@@ -1,0 +1,7 @@
+public enum ScoreRating {
+	NONE,
+	NOT_FINISHED,
+	BRONZE,
+	SILVER,
+	GOLD
+}

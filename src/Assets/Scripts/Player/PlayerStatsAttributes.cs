@@ -1,0 +1,7 @@
+public enum PlayerStatsAttributes {
+	STABILITY,
+	FITNESS,
+	STRENGTH,
+	TURNING_ABILITY,
+	ROLLING_ABILITY
+}

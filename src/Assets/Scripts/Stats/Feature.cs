@@ -1,0 +1,8 @@
+public enum Feature {
+	STAR,
+	DOWN_GATE,
+	SMALL_RAPID,
+	MEDIUM_RAPID,
+	MASSIVE_RAPID,
+	BOULDERS
+}

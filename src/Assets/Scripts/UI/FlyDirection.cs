@@ -1,0 +1,4 @@
+public enum FlyDirection {
+	FROM_BOTTOM,
+	FROM_RIGHT
+}

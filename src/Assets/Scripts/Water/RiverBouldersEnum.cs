@@ -1,0 +1,7 @@
+public enum RiverBouldersEnum {
+	NONE,
+	FEW,
+	LOTS,
+	LEFT,
+	RIGHT
+}

@@ -1,0 +1,8 @@
+public enum MainMenuValue {
+	CREDITS,
+	MULTIPLAYER,
+	PADDLE,
+	SETTINGS,
+	TRAIN,
+	TUTORIAL
+}
