@@ -34,10 +34,11 @@ namespace UnityEngine
 				return;
 			}
 			if (obj is GameObject go) {
-				go.destroyNow();
+				GameObject.destroyAll(go.transform.selfAndDescendants().Select(t => t.gameObject).ToList());
 			} else if (obj is Component c) {
 				c.gameObject.components.Remove(c);
-				c.destroyNow();
+				c.destroyed = true;
+				c.onDestroy();
 			}
 		}
 
@@ -110,20 +111,19 @@ namespace UnityEngine
 			return clone;
 		}
 
-		internal void destroyNow()
+		/// <summary>Marks every object destroyed first, so that OnDestroy sees only what lives on.</summary>
+		internal static void destroyAll(List<GameObject> doomed)
 		{
-			if (destroyed) {
-				return;
+			doomed.RemoveAll(go => go.destroyed);
+			foreach (GameObject go in doomed) {
+				go.destroyed = true;
+				go.components.ForEach(c => c.destroyed = true);
 			}
-			foreach (Transform child in transform.children.ToList()) {
-				child.gameObject.destroyNow();
+			foreach (GameObject go in doomed) {
+				go.transform.parent?.children.Remove(go.transform);
+				UnityHost.scene.Remove(go);
+				go.components.ForEach(c => c.onDestroy());
 			}
-			foreach (Component c in components.ToList()) {
-				c.destroyNow();
-			}
-			destroyed = true;
-			transform.parent?.children.Remove(transform);
-			UnityHost.scene.Remove(this);
 		}
 	}
 
@@ -154,9 +154,8 @@ namespace UnityEngine
 			return c;
 		}
 
-		internal virtual void destroyNow()
+		internal virtual void onDestroy()
 		{
-			destroyed = true;
 		}
 	}
 

@@ -35,9 +35,7 @@ namespace UnityEngine
 			if (pendingScene != null) {
 				string name = pendingScene;
 				pendingScene = null;
-				foreach (GameObject go in scene.Where(go => !go.transform.root().gameObject.keptOnLoad).ToList()) {
-					go.destroyNow();
-				}
+				GameObject.destroyAll(scene.Where(go => !go.transform.root().gameObject.keptOnLoad).ToList());
 				Application.loadedLevelName = name;
 				if (sceneBuilders.TryGetValue(name, out Action build)) {
 					build();
