@@ -47,14 +47,14 @@ public abstract class GameTest {
 		target.gameObject.SendMessage("OnTriggerEnter2D", find<CharacterController>().GetComponent<Collider2D>());
 	}
 
-	/// <summary>A race on grade one, access one: the countdown, then the given points and stars, then the end.</summary>
-	protected static void finishRun(int points = 0, int stars = 0) {
+	/// <summary>A run of the current map: the countdown, the given stars, paddling for that long, then the end.</summary>
+	protected static void finishRun(float paddling = 0f, int stars = 0) {
 		load("Pergatory");
-		run(2.7f);
-		Score.increaseScore(points, new Vector3());
+		run(3f);
 		foreach (Star star in Object.FindObjectsOfType<Star>().Take(stars)) {
 			trigger(star);
 		}
+		run(paddling);
 		trigger(find<EndLevelCollider>());
 		run(0.5f);
 	}
