@@ -68,6 +68,6 @@ namespace UnityEngine
 			}
 		}
 
-		static IEnumerable<MonoBehaviour> scripts() => Object.FindObjectsOfType<MonoBehaviour>().Where(s => s == (Object)s);
+		static IEnumerable<MonoBehaviour> scripts() => Object.FindObjectsOfType<MonoBehaviour>().Where(s => !s.destroyed);
 	}
 }
