@@ -76,10 +76,12 @@ public static class YakinScenes {
 			}
 			new GameObject("SelectLevelScreen").with<SelectLevelScreen>();
 		});
-		UnityHost.RegisterScene("ConfirmShortRun", () => {
+		Action confirmScene = () => {
 			camera();
 			UnityEngine.Object.Instantiate(Resources.Load("Prefabs/UI/LevelSelect/ShortRunStartConfirmPanel"));
-		});
+		};
+		UnityHost.RegisterScene("ConfirmShortRun", confirmScene);
+		UnityHost.RegisterScene("ChallengesMenu", confirmScene);
 		UnityHost.RegisterScene("Pergatory", registerRun);
 		UnityHost.RegisterScene("UnlockedKayak", () => {
 			new GameObject("Main Camera").with<Camera>().with<Menu.UnlockedBoat.RotateCamera>();
@@ -110,6 +112,9 @@ public static class YakinScenes {
 		new GameObject("RunManager").with<RunManager>();
 		new GameObject("TrainingBuddy").with<Run1TrainingBuddy>();
 		new GameObject("Star1").with<Star>().with<Collider2D>().transform.position = new Vector3(0f, 10f, 0f);
+		if (Level.getInstance().RunMode == RunMode.FREEMODE) {
+			NewLevelCollider.instantiate().transform.position = new Vector3(0f, 15f, 0f);
+		}
 		new GameObject("Star2").with<Star>().with<Collider2D>().transform.position = new Vector3(0f, 20f, 0f);
 		new GameObject("Water").with<WaterMovement>().with<AreaEffector2D>(a => a.forceMagnitude = 10f)
 			.with<WaterForceModifier>().with<ParticleSystem>().with<WaterDownstreamFlowParticles>();

@@ -17,21 +17,21 @@ public class FreeModeTests : GameTest {
 	}
 
 	[Fact]
-	public void FreeModeStartsFromTheFirstRiver() {
+	public void FreeModeFromTheLevelSelectMovesOnAGradeAtEachNewLevelCollider() {
 		LevelLauncher.setLevelMap(LevelMaps.getMapsFor(Grade.THREE).getLevelMapFor(5));
 		load("NewSelectLevel");
 		find<RunSelectPanelUiElement>().clickFreeModeRun();
 		UnityHost.Step(0.05f);
 		Assert.Equal((RunMode.FREEMODE, Grade.ONE, 1), (Level.getInstance().RunMode, Level.getInstance().grade, Level.LevelMap.AccessId));
 		Assert.Equal("ChallengesMenu", Application.loadedLevelName);
-	}
-
-	[Fact]
-	public void NewLevelColliderMovesTheFreeRideToTheNextGrade() {
-		freeRun();
+		find<ShortRunChallengeConfirmPanelUi>().clickLaunch();
+		UnityHost.Step(0.05f);
+		Assert.Equal("Pergatory", Application.loadedLevelName);
+		run(3f);
 		Assert.NotNull(find<FreemodeRunManager>());
 		Assert.NotNull(find<RunRewardManager>());
-		NewLevelCollider collider = NewLevelCollider.instantiate();
+		trigger(find<Star>());
+		NewLevelCollider collider = find<NewLevelCollider>();
 		trigger(collider);
 		UnityHost.Step(0.05f);
 		Assert.Equal(Grade.TWO, Level.getInstance().grade);
@@ -44,6 +44,9 @@ public class FreeModeTests : GameTest {
 		trigger(collider);
 		UnityHost.Step(0.05f);
 		Assert.Equal(Grade.THREE, Level.getInstance().grade);
+		trigger(find<EndLevelCollider>());
+		run(0.5f);
+		Assert.NotNull(find<RunOverAchievedChallenges>());
 	}
 
 	[Fact]
