@@ -69,6 +69,17 @@ public class RunTests : GameTest {
 		Assert.Equal(100, Score.getInstance().score);
 		Assert.Equal((1, 100), (Stats.getInstance().getAchievement(Feature.STAR), Stats.getInstance().getAchievementPoints(Feature.STAR)));
 		Assert.False(star != null);
+
+		find<ResetLevelButton>().resetLevelButtonClicked();
+		UnityHost.Step(0.05f);
+		star = find<Star>();
+		trigger(star);
+		UnityHost.Step(0.05f);
+		Assert.Equal(0, Score.getInstance().score);
+		run(3f);
+		trigger(star);
+		UnityHost.Step(0.05f);
+		Assert.Equal(100, Score.getInstance().score);
 	}
 
 	[Fact]

@@ -38,6 +38,7 @@
             }
 
             RunComplete = false;
+            Timer.Running = false;
         }
 
         void Update() {
