@@ -58,28 +58,25 @@ public class RunTests : GameTest {
 	[Fact]
 	public void StarsScoreOnlyOnceTheClockRuns() {
 		LevelLauncher.setLevelMap(LevelMaps.getMapsFor(Grade.TWO).getLevelMapFor(1));
+		Star star = null;
+		void meetAStarInAndAfterTheCountdown() {
+			star = find<Star>();
+			trigger(star);
+			UnityHost.Step(0.05f);
+			Assert.Equal(0, Score.getInstance().score);
+			run(3f);
+			trigger(star);
+			UnityHost.Step(0.05f);
+			Assert.Equal(100, Score.getInstance().score);
+		}
 		load("Pergatory");
-		Star star = find<Star>();
-		trigger(star);
-		UnityHost.Step(0.05f);
-		Assert.Equal(0, Score.getInstance().score);
-		run(3f);
-		trigger(star);
-		UnityHost.Step(0.05f);
-		Assert.Equal(100, Score.getInstance().score);
+		meetAStarInAndAfterTheCountdown();
 		Assert.Equal((1, 100), (Stats.getInstance().getAchievement(Feature.STAR), Stats.getInstance().getAchievementPoints(Feature.STAR)));
 		Assert.False(star != null);
 
 		find<ResetLevelButton>().resetLevelButtonClicked();
 		UnityHost.Step(0.05f);
-		star = find<Star>();
-		trigger(star);
-		UnityHost.Step(0.05f);
-		Assert.Equal(0, Score.getInstance().score);
-		run(3f);
-		trigger(star);
-		UnityHost.Step(0.05f);
-		Assert.Equal(100, Score.getInstance().score);
+		meetAStarInAndAfterTheCountdown();
 	}
 
 	[Fact]
