@@ -153,7 +153,10 @@ namespace UnityEngine.Analytics
 
 namespace UnityEngine.SceneManagement
 {
-	static class SceneManagementNamespace { }
+	public struct Scene
+	{
+		public bool isLoaded { get; internal set; }
+	}
 }
 
 namespace UnityEngine.EventSystems

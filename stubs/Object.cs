@@ -65,7 +65,9 @@ namespace UnityEngine
 	{
 		internal readonly List<Component> components = new List<Component>();
 		internal bool keptOnLoad;
+		internal bool unloading;
 		public Transform transform => (Transform)components[0];
+		public SceneManagement.Scene scene => new SceneManagement.Scene { isLoaded = !unloading };
 
 		public GameObject() : this("New Game Object") { }
 

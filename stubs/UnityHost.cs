@@ -35,7 +35,9 @@ namespace UnityEngine
 			if (pendingScene != null) {
 				string name = pendingScene;
 				pendingScene = null;
-				GameObject.destroyAll(scene.Where(go => !go.transform.root().gameObject.keptOnLoad).ToList());
+				List<GameObject> unloaded = scene.Where(go => !go.transform.root().gameObject.keptOnLoad).ToList();
+				unloaded.ForEach(go => go.unloading = true);
+				GameObject.destroyAll(unloaded);
 				Application.loadedLevelName = name;
 				if (sceneBuilders.TryGetValue(name, out Action build)) {
 					build();

@@ -109,11 +109,11 @@ public class LevelRulesTests : GameTest {
 	}
 
 	[Fact]
-	public void PlayerLevelRisesWhenThePointsPassTheLevelsNeed() {
+	public void PlayerLevelRisesWhenThePointsReachTheLevelsNeed() {
 		PlayerLevel.addPoints(-50);
 		Assert.Equal(0, PlayerLevel.PlayerLevelPoints);
 		PlayerLevel.addPoints(8000);
-		Assert.Equal(1, PlayerLevel.PlayerOnLevel);
+		Assert.Equal((2, 0), (PlayerLevel.PlayerOnLevel, PlayerLevel.PlayerLevelPoints));
 		PlayerLevel.addPoints(500);
 		Assert.Equal((2, 500), (PlayerLevel.PlayerOnLevel, PlayerLevel.PlayerLevelPoints));
 		Assert.Equal(9000, PlayerLevel.getPointsRequiredOnPlayerLevel());

@@ -154,7 +154,7 @@ public class RunTests : GameTest {
 		run(5f);
 		Assert.Equal("Unlocked", riverLock.sprite.name);
 		Assert.False(riverLock.enabled);
-		Assert.True(Level.LevelMap.UnlockedLevelAnimationPlayed);
+		Assert.True(LevelMaps.getNextMap().UnlockedLevelAnimationPlayed);
 		Assert.NotNull(find<Menu.RunOver.LevelSelect>().GetComponent<FlyOnDelayRectTransformUi>());
 		Assert.Equal(Vector2.zero, find<Menu.RunOver.NextLevel>().GetComponent<RectTransform>().offsetMin);
 

@@ -46,7 +46,8 @@ public class InGameMessage: CustomPanel
 	private void OnDestroy ()
 	{
 		// IF NULL OR NOT - WE SHOULD ALWAYS ASK THE MANAGER IF EXISTING MESSAGE HAS JUST DEPARTED!
-		if (InGameMessageManager.getInstance () != null) {
+		// UNLESS THE SCENE IS UNLOADING - THE QUEUED MESSAGES WAIT FOR THE NEXT SCENE.
+		if (gameObject.scene.isLoaded && InGameMessageManager.getInstance () != null) {
 			InGameMessageManager.getInstance ().notifyCurrentMessageDeparting ();
 		}
 	}

@@ -36,8 +36,8 @@ public class PlayerLevel : MonoBehaviour {
 	public static void addPoints(int points) {
 		if(points < 0) { points = 0; }
 		PlayerLevelPoints += points;
-		int remainder = PlayerLevelPoints > getPointsRequiredOnPlayerLevel() ? PlayerLevelPoints - getPointsRequiredOnPlayerLevel() : 0;
-		if(remainder > 0) {
+		int remainder = PlayerLevelPoints - getPointsRequiredOnPlayerLevel();
+		if(remainder >= 0) {
 			levelUp();
 			PlayerLevelPoints = 0;
 			addPoints(remainder);

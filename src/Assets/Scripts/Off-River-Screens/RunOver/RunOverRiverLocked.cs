@@ -16,9 +16,9 @@ public class RunOverRiverLocked : MonoBehaviour
 				if (!locked) {
 						
 						
-						if (!Level.LevelMap.UnlockedLevelAnimationPlayed) {
+						if (!GetComponentInParent<RunOverMenu> ().hasNextLevelUnlockAnimationPlayed ()) {
 								StartCoroutine (awesomeUnlockCoroutine ());
-								Level.LevelMap.UnlockedLevelAnimationPlayed = true;
+								LevelMaps.getNextMap ().UnlockedLevelAnimationPlayed = true;
 						} else {
 								setLockVisible (locked);
 						}
