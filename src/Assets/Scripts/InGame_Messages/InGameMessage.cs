@@ -23,8 +23,6 @@ public class InGameMessage: CustomPanel
 
 		go.transform.SetParent (t);
 
-		RectTransform crt = go.GetComponent<RectTransform> ();
-
 		InGameMessage igm = go.GetComponent<InGameMessage> ();
 		igm.setText (text);
 

@@ -53,8 +53,7 @@ public class SelectLevelScreen : MonoBehaviour
 	}
 
 	private void setSeed() {
-		int seed;
-		seed = System.DateTime.Now.Hour;
+		int seed = System.DateTime.Now.Hour;
 		RandomHelper.setSeed(seed);
 	}
 
@@ -90,7 +89,6 @@ public class SelectLevelScreen : MonoBehaviour
 	}
 
 	private void selectLevel(Grade grade) {
-		LevelLauncher.selectedGrade = grade;
 		LevelLauncher.selectedGrade = grade;
 		LevelLauncher.setLevelMaps(grade);
 		level.grade = grade;

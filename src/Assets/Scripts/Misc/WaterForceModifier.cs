@@ -8,8 +8,8 @@ public class WaterForceModifier : MonoBehaviour {
 	}
 
 	private void setEffector() {
-		AreaEffector2D aef = (AreaEffector2D)GetComponent<AreaEffector2D> ();
-		PointEffector2D pef = (PointEffector2D)GetComponent<PointEffector2D> ();
+		AreaEffector2D aef = GetComponent<AreaEffector2D> ();
+		PointEffector2D pef = GetComponent<PointEffector2D> ();
 
 		// may be null
 

@@ -96,7 +96,7 @@
                 foreGround = FindObjectOfType<TagUiPanel>().GetComponent<RectTransform>();
             }
 
-            GameObject arrivalPanel = (GameObject) ShortRunChallengeConfirmPanelUi.initialize().gameObject;
+            GameObject arrivalPanel = ShortRunChallengeConfirmPanelUi.initialize().gameObject;
 
             arrivalPanel.transform.SetParent(FindObjectOfType<TagLevelSelectCanvas>().transform);
 

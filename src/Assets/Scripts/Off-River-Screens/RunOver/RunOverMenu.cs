@@ -8,7 +8,7 @@ public class RunOverMenu : MonoBehaviour
 		if(FindObjectOfType<RunOverMenu> () != null) {
 			return;
 		}
-		GameObject gameObject = (GameObject)Instantiate (Resources.Load ("Prefabs/Menus/RunOverMenu"));
+		Instantiate (Resources.Load ("Prefabs/Menus/RunOverMenu"));
 	}
 
 	void Start() {

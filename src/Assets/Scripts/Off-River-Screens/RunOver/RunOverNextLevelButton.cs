@@ -4,6 +4,5 @@ using UnityEngine.UI;
 public class RunOverNextLevelButton : MonoBehaviour {
 
 	void Start () {
-		RunOverMenu runOver = GetComponentInParent<RunOverMenu>();
 	}
 }

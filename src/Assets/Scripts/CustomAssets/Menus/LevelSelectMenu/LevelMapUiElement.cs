@@ -14,8 +14,6 @@
         }
 
         public void refreshData() {
-            SelectLevelScreen sls = FindObjectOfType<SelectLevelScreen>();
-
             levelMap = LevelLauncher.levelMaps.getLevelMapFor(MapNumber);
 
             GetComponentInChildren<ResultName>().refreshData(levelMap);
