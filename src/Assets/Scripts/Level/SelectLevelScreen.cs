@@ -70,8 +70,8 @@ public class SelectLevelScreen : MonoBehaviour
 	}
 
 	public static SelectLevelScreen getInstance() {
-		SelectLevelScreen selectLevelButtons = (SelectLevelScreen) FindObjectOfType (typeof(SelectLevelScreen));
-		return selectLevelButtons;
+		SelectLevelScreen selectLevelScreen = (SelectLevelScreen) FindObjectOfType (typeof(SelectLevelScreen));
+		return selectLevelScreen;
 	}
 		
 

@@ -4,8 +4,8 @@ public class NewLevelCollider : MonoBehaviour
 {
 
 	public static NewLevelCollider instantiate() {
-		GameObject endLevelColliderGO = (GameObject)Instantiate (Resources.Load ("Prefabs/Water/NewLevelCollider"));
-		return endLevelColliderGO.GetComponent<NewLevelCollider>();
+		GameObject newLevelColliderGO = (GameObject)Instantiate (Resources.Load ("Prefabs/Water/NewLevelCollider"));
+		return newLevelColliderGO.GetComponent<NewLevelCollider>();
 	}
 
 		void OnTriggerEnter2D (Collider2D col)
